@@ -18,7 +18,7 @@ using approved.Domain.DTOs;
 using cysalinCityT.Domain.DTOs;
 using briraViaRoleT.Domain.DTOs;
 using briraViaGroupNameT.Domain.DTOs;
-using Microsoft.Practices.Unity;
+using Unity;
 using cysalinCityT.Interface.Service;
 using briraViaRoleT.Interface.Service;
 using briraViaGroupNameT.Interface.Service;

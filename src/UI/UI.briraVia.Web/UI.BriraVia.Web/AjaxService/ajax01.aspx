@@ -1,0 +1,1 @@
+<%@ Page Language="C#" Inherits="UI.BriraVia.Web.ajax01" %>

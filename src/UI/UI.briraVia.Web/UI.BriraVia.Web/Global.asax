@@ -1,0 +1,1 @@
+<%@ Application Language="C#" Inherits="UI.BriraVia.Web.Global" %>
