@@ -33,7 +33,9 @@ def ajax(query):
 
 
 def details(number, kind):
-    return json.loads(ajax("?acpTrlAbsenceNo=%s&acpTrlKind=%s" % (number, kind)))["List_trlData"]
+    result = json.loads(ajax("?acpTrlAbsenceNo=%s&acpTrlKind=%s" % (number, kind)))
+    assert result["success"] == (result["List_trlData"] is not None), result
+    return result["List_trlData"]
 
 
 def test_ajax_kind_rule_and_money():

@@ -50,7 +50,7 @@ namespace UI.BriraVia.Web
                 }
             }
 
-            if (lsdata.Count > 0) rsClass.List_trlData = lsdata;
+            if (lsdata.Count > 0) { rsClass.List_trlData = lsdata; rsClass.success = true; }
             return Newtonsoft.Json.JsonConvert.SerializeObject(rsClass);
         }
 
