@@ -11,14 +11,13 @@ namespace UI.BriraVia.Web
         protected void Page_Load(object sender, EventArgs e)
         {
             string acpTrlAbsenceNo = "", acpTrlKind = "";
-            if(Request["acpTrlAbsenceNo"]!= null) acpTrlAbsenceNo = Request["acpTrlAbsenceNo"].ToString();
-            if (Request["acpTrlKind"] != null) acpTrlKind = Request["acpTrlKind"].ToString();
+            if(Request["acpTrlAbsenceNo"]!= null) acpTrlAbsenceNo = Request["acpTrlAbsenceNo"];
+            if (Request["acpTrlKind"] != null) acpTrlKind = Request["acpTrlKind"];
 
 
             if (!acpTrlAbsenceNo.Equals(""))
             {
-                string OnDataRes = getTrlData(acpTrlAbsenceNo, acpTrlKind);
-                Response.Write(OnDataRes);
+                Response.Write(getTrlData(acpTrlAbsenceNo, acpTrlKind));
             }
         }
 
@@ -39,14 +38,14 @@ namespace UI.BriraVia.Web
             {
                 foreach (DataRow dr in dtr)
                 {
-                    trlData inText = new trlData();
-                    inText.acpTrlAbsenceNo = dr["acpTrlAbsenceNo"].ToString();
-                    inText.acpTrlKind = dr["acpTrlKind"].ToString();
-                    inText.acdTrlMonth = dr["acdTrlMonth"].ToString();
-                    inText.acdTrlDay = dr["acdTrlDay"].ToString();
-                    inText.acdTrlDesc = dr["acdTrlDesc"].ToString();
-                    inText.TotalMoney = StrFun.atoi(dr["TotalMoney"]);
-                    lsdata.Add(inText);
+                    trlData item = new trlData();
+                    item.acpTrlAbsenceNo = dr["acpTrlAbsenceNo"].ToString();
+                    item.acpTrlKind = dr["acpTrlKind"].ToString();
+                    item.acdTrlMonth = dr["acdTrlMonth"].ToString();
+                    item.acdTrlDay = dr["acdTrlDay"].ToString();
+                    item.acdTrlDesc = dr["acdTrlDesc"].ToString();
+                    item.TotalMoney = StrFun.atoi(dr["TotalMoney"]);
+                    lsdata.Add(item);
                 }
             }
 
