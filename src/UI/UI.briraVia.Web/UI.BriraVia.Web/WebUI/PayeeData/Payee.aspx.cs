@@ -105,10 +105,10 @@ namespace UI.BriraVia.Web
         public void ReLoad(bool isResetIndex = false)
         {
             DataTable dt = new approvedBase01().getPayeeALLData();
-            tmpLS_approvedPayeeDTO = dt.ToList<approvedPayeeDTO>().ToList();
+            tmpLS_approvedPayeeDTO = dt.ToList<approvedPayeeDTO>();
 
             #region 資料過濾
-            List<approvedPayeeDTO> tmpLS_approvedPayeeDTO_outside = tmpLS_approvedPayeeDTO.AsEnumerable().Where(x =>
+            List<approvedPayeeDTO> tmpLS_approvedPayeeDTO_filtered = tmpLS_approvedPayeeDTO.Where(x =>
                                                                        (string.IsNullOrEmpty(SearchValue["briraViaRole"]) ? true : x.AbriraViaRoleNo == SearchValue["briraViaRole"])
                                                                     && (string.IsNullOrEmpty(SearchValue["City"]) ? true : x.AtsbCityID == SearchValue["City"])
                                                                     && (string.IsNullOrEmpty(SearchValue["briraViaGroupName"]) ? true : x.IbriraViaGroupNo == SearchValue["briraViaGroupName"])
@@ -116,7 +116,7 @@ namespace UI.BriraVia.Web
                                                                     && (string.IsNullOrEmpty(SearchValue["briraViaNo"]) ? true : x.AbriraViaNo.Contains(SearchValue["briraViaNo"]))
                                                                     ).ToList();
             #endregion
-            this.ViewState["tmpLS_approvedPayeeDTO"] = tmpLS_approvedPayeeDTO_outside;
+            this.ViewState["tmpLS_approvedPayeeDTO"] = tmpLS_approvedPayeeDTO_filtered;
         }
 
         private List<approvedPayeeDTO> tmpLS_approvedPayeeDTO;
